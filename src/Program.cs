@@ -15,12 +15,16 @@ namespace Calculator
             {
             // TorEnd starts empty so the menu shows on the first pass. The match is
             // case-sensitive, so a lowercase "t" ends the program.
-            if (TorEnd.Equals("") || TorEnd.Equals("T"))
+            if (TorEnd == "" || TorEnd == "T")
             {
+                try
+                {
                 Console.WriteLine("Welcome to FizCalc\nPlease Select One of The Following Actions:\n1. Add\n2. Subtract\n3. Multiply\n4. Divide");
                 // Convert.ToInt32 throws FormatException on non-numeric text and OverflowException
-                // outside the int range. Nothing here catches either, so both end the program.
-                UserResponse= Convert.ToInt32(Console.ReadLine());
+                // outside the int range. The catch below shows the menu again for both.
+                String Choice = Console.ReadLine();
+                if (Choice == null) break;
+                UserResponse= Convert.ToInt32(Choice);
                 // A choice other than 1 to 4 leaves TorEnd unchanged, so the menu is shown again
                 // without asking for T.
                 if (UserResponse == 1)//Add
@@ -80,6 +84,11 @@ namespace Calculator
                         break;
                     }
 
+                }
+                }
+                catch (Exception e) when (e is FormatException || e is OverflowException)
+                {
+                    Console.WriteLine("That is not a valid integer. Try again.");
                 }
 
             }

@@ -50,10 +50,13 @@ namespace Calculator.Tests
             Assert.EndsWith("You enetered an invalid character. Exiiting program" + Environment.NewLine, output);
         }
 
-        [Fact]
-        public void ChoiceOutsideOneToFourShowsTheMenuAgain()
+        [Theory]
+        [InlineData("9")]
+        [InlineData("nine")]
+        [InlineData("1", "two")]
+        public void WrongInputShowsTheMenuAgain(params string[] wrong)
         {
-            string output = Run("9", "2", "7", "3", "x");
+            string output = Run(string.Join("\n", wrong), "2", "7", "3", "x");
             Assert.Equal(2, Count(output, Menu));
             Assert.Equal(1, Count(output, TryAgain));
             Assert.Contains("The Difference of the Values is 4", output);
