@@ -10,7 +10,7 @@ namespace Calculator
             int UserResponse;
             int myVal;
             int SecondVal;
-            int Sum;
+            long Sum;
             while (true)
             {
             // TorEnd starts empty so the menu shows on the first pass. The match is
@@ -33,7 +33,7 @@ namespace Calculator
                     myVal=Convert.ToInt32(Console.ReadLine());
                     Console.WriteLine("Second Value:");
                     SecondVal=Convert.ToInt32(Console.ReadLine());
-                    Sum = myVal + SecondVal;
+                    Sum = (long)myVal + SecondVal;
                     Console.WriteLine("The Sum of the Values is " + Sum);
                     Console.WriteLine("_Type T To Try Another Function_");
                     TorEnd = Console.ReadLine();
@@ -43,7 +43,7 @@ namespace Calculator
                     int MyVal2= Convert.ToInt32(Console.ReadLine());
                     Console.WriteLine("Second Value:");
                     int SecondVal2 = Convert.ToInt32(Console.ReadLine());
-                     int Difference = MyVal2 - SecondVal2;
+                     long Difference = (long)MyVal2 - SecondVal2;
                     Console.WriteLine("The Difference of the Values is " + Difference);
                     Console.WriteLine("_Type T To Try Another Function_");
                     TorEnd = Console.ReadLine();
@@ -53,7 +53,7 @@ namespace Calculator
                     int myVal3 = Convert.ToInt32(Console.ReadLine());
                     Console.WriteLine("Second Value:");
                     int SecondVal3 = Convert.ToInt32(Console.ReadLine());
-                    int product = myVal3 * SecondVal3;
+                    long product = (long)myVal3 * SecondVal3;
                     Console.WriteLine("The Product of the Values is " + product);
                     Console.WriteLine("_Type T To Try Another Function_");
                     TorEnd = Console.ReadLine();
@@ -63,14 +63,14 @@ namespace Calculator
                     int myVal4 = Convert.ToInt32(Console.ReadLine());
                     Console.WriteLine("Second Value:");
                     int SecondVal4 = Convert.ToInt32(Console.ReadLine());
-                    int quotent = 0;
+                    long quotent = 0;
                     // The zero check comes before dividing because int division by zero throws
                     // DivideByZeroException.
                     if(SecondVal4 != 0)
                         {
                         // Integer division truncates toward zero, for example 7 / 2 gives 3 and -7
                         // / 2 gives -3.
-                        quotent = myVal4 / SecondVal4;
+                        quotent = (long)myVal4 / SecondVal4;
                         Console.WriteLine("The Quotient of the Values is " + quotent);
                         Console.WriteLine("_Type T To Try Another Function_");
                         TorEnd = Console.ReadLine();

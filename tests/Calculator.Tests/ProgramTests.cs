@@ -28,6 +28,7 @@ namespace Calculator.Tests
         [InlineData("2", "2", "5", "The Difference of the Values is -3")]
         [InlineData("3", "4", "-6", "The Product of the Values is -24")]
         [InlineData("4", "-7", "2", "The Quotient of the Values is -3")]
+        [InlineData("3", "100000", "100000", "The Product of the Values is 10000000000")]
         public void EachOperationPrintsItsResult(string choice, string first, string second, string result)
         {
             Assert.Contains(result, Run(choice, first, second, "x"));
