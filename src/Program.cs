@@ -86,7 +86,7 @@ namespace Calculator
 
                 }
                 }
-                catch (Exception e) when (e is FormatException || e is OverflowException)
+                catch (Exception e) when (e is FormatException or OverflowException)
                 {
                     Console.WriteLine("That is not a valid integer. Try again.");
                 }

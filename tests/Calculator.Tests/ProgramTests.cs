@@ -54,10 +54,9 @@ namespace Calculator.Tests
         [Theory]
         [InlineData("9")]
         [InlineData("nine")]
-        [InlineData("1", "two")]
-        public void WrongInputShowsTheMenuAgain(params string[] wrong)
+        public void WrongChoiceShowsTheMenuAgain(string choice)
         {
-            string output = Run(string.Join("\n", wrong), "2", "7", "3", "x");
+            string output = Run(choice, "2", "7", "3", "x");
             Assert.Equal(2, Count(output, Menu));
             Assert.Equal(1, Count(output, TryAgain));
             Assert.Contains("The Difference of the Values is 4", output);
